@@ -1,0 +1,4 @@
+public class GameVars
+{
+    public static bool isLoggedIn;
+}
