@@ -78,7 +78,7 @@ public class MainMenuTouch : MonoBehaviour
             if (GUI.Button(new Rect(640 - startGameBtn.width - 20, 635, startGameBtn.width, startGameBtn.height), startGameBtn, gui))
             {
                 // Disabling this object also stops its OnGUI, hiding the menu.
-                gameObject.gameObject.SetActive(false);
+                gameObject.SetActive(false);
                 levelButtons.gameObject.SetActive(true);
             }
             if (GUI.Button(new Rect(660, 635, rateGameBtn.width, rateGameBtn.height), rateGameBtn, gui)) Application.OpenURL("market://details?id=" + "com.example.farmtruck3dhay2");

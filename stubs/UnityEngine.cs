@@ -20,7 +20,6 @@ public class GameObject
     public bool activeSelf = true;
     public readonly Transform transform;
     public GameObject() { transform = AddComponent<Transform>(); }
-    public GameObject gameObject => this;
     public void SetActive(bool value) => activeSelf = value;
     public T AddComponent<T>() where T : Component, new() => new T { gameObject = this };
 }
