@@ -54,7 +54,7 @@ public class MainMenuTouch : MonoBehaviour
         GooglePlayGames.PlayGamesPlatform.Activate();
         // Auto sign-in runs only while socialSignIn is 0; a failure sets it to 1, so a later
         // accept will not retry.
-        if (PlayerPrefs.GetInt("socialSignIn") == 0) UnityEngine.Social.localUser.Authenticate((Action<bool>)OnAutoFirstTime);
+        if (PlayerPrefs.GetInt("socialSignIn") == 0) UnityEngine.Social.localUser.Authenticate(OnAutoFirstTime);
     }
 
     public virtual void leanMorePolicy()
@@ -66,8 +66,8 @@ public class MainMenuTouch : MonoBehaviour
     {
         // GUI is laid out in 1280x800 reference units and stretched to the screen, so on 1920x1200
         // both scales are 1.5 and every rect grows by that factor.
-        scale.x = (float)Screen.width / originalWidth;
-        scale.y = (float)Screen.height / originalHeight;
+        scale.x = Screen.width / originalWidth;
+        scale.y = Screen.height / originalHeight;
         scale.z = 1f;
         Matrix4x4 matrixBackup = GUI.matrix;
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
@@ -82,7 +82,7 @@ public class MainMenuTouch : MonoBehaviour
                 levelButtons.gameObject.SetActive(true);
             }
             if (GUI.Button(new Rect(660, 635, rateGameBtn.width, rateGameBtn.height), rateGameBtn, gui)) Application.OpenURL("market://details?id=" + "com.example.farmtruck3dhay2");
-            if (GUI.Button(new Rect(10, 10, leaderBoardBtn.width, leaderBoardBtn.height), leaderBoardBtn, gui)) if (!GameVars.isLoggedIn) UnityEngine.Social.localUser.Authenticate((Action<bool>)OnAuthCB); else UnityEngine.Social.ShowLeaderboardUI();
+            if (GUI.Button(new Rect(10, 10, leaderBoardBtn.width, leaderBoardBtn.height), leaderBoardBtn, gui)) if (!GameVars.isLoggedIn) UnityEngine.Social.localUser.Authenticate(OnAuthCB); else UnityEngine.Social.ShowLeaderboardUI();
             if (GUI.Button(new Rect(1206, 10, sfbIcon.width, sfbIcon.height), sfbIcon, gui)) Application.OpenURL("https://www.facebook.com/ExampleStudioGames");
         }
         // Restore the matrix so other OnGUI code draws unscaled.
