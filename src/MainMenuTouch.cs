@@ -54,7 +54,7 @@ public class MainMenuTouch : MonoBehaviour
         GooglePlayGames.PlayGamesPlatform.Activate();
         // Auto sign-in runs only while socialSignIn is 0; a failure sets it to 1, so a later
         // accept will not retry.
-        if (PlayerPrefs.GetInt("socialSignIn") == 0) UnityEngine.Social.localUser.Authenticate(OnAutoFirstTime);
+        if (PlayerPrefs.GetInt("socialSignIn") == 0) Social.localUser.Authenticate(OnAutoFirstTime);
     }
 
     public virtual void leanMorePolicy()
@@ -82,7 +82,7 @@ public class MainMenuTouch : MonoBehaviour
                 levelButtons.gameObject.SetActive(true);
             }
             if (GUI.Button(new Rect(660, 635, rateGameBtn.width, rateGameBtn.height), rateGameBtn, gui)) Application.OpenURL("market://details?id=" + "com.example.farmtruck3dhay2");
-            if (GUI.Button(new Rect(10, 10, leaderBoardBtn.width, leaderBoardBtn.height), leaderBoardBtn, gui)) if (!GameVars.isLoggedIn) UnityEngine.Social.localUser.Authenticate(OnAuthCB); else UnityEngine.Social.ShowLeaderboardUI();
+            if (GUI.Button(new Rect(10, 10, leaderBoardBtn.width, leaderBoardBtn.height), leaderBoardBtn, gui)) if (!GameVars.isLoggedIn) Social.localUser.Authenticate(OnAuthCB); else Social.ShowLeaderboardUI();
             if (GUI.Button(new Rect(1206, 10, sfbIcon.width, sfbIcon.height), sfbIcon, gui)) Application.OpenURL("https://www.facebook.com/ExampleStudioGames");
         }
         // Restore the matrix so other OnGUI code draws unscaled.
